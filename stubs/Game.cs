@@ -1,4 +1,5 @@
-// Stand-in for the native Android SDK on the phone, the Java class com.sdk.pub.Game: answers what the bridge sends.
+// Stand-in for the native Android SDK on the phone (Java class com.sdk.pub.Game): answers commands 9 and 10
+// from its fields and any other command with the JSON it received.
 using System.Text.Json;
 
 namespace com.sdk.pub
@@ -11,9 +12,6 @@ namespace com.sdk.pub
         /// <summary>Answer to command 10: the rate in percent, -1 for none.</summary>
         public static int Rate = -1;
 
-        /// <summary>
-        /// Answers commands 9 and 10; any other command gets back the JSON it sent.
-        /// </summary>
         public static string U3dToSdk(string json)
         {
             using JsonDocument doc = JsonDocument.Parse(json);
