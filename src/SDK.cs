@@ -58,13 +58,12 @@ namespace UnityForAndroid
             int temp = Convert.ToInt32(U3dToSdk(10, "int"));
             if(temp>-1)
                 num = temp;
-            // Rate is in percent, cut to tens: 55 becomes 5, passing draws 0 to 5, so six of ten.
+            // Rate is in percent, cut to tens: 55 becomes 5, passing draws 0 to 4, so five of ten.
             num = num/10;
             System.Random rd =new System.Random();
-            // Next(0, 10) gives 0 to 9; since the test is <=, a rate of 0 still passes one time in
-            // ten.
+            // Next(0, 10) gives 0 to 9, so a rate of 0 never passes and 100 always does.
             int temp2 = rd.Next(0, 10);
-            if(temp2<=num)
+            if(temp2<num)
                 return U3dToSdk(cmd, data);
             Debug.Log("U3dToSdk return ----> jsonStr:" + Header.EncodeJson(cmd, data)+",result:-1");
             return "-1";
@@ -81,7 +80,7 @@ namespace UnityForAndroid
             num = num/10;
             System.Random rd = new System.Random();
             int temp2 = rd.Next(0, 10);
-            if (temp2 <= num)
+            if (temp2 < num)
                 return U3dToSdk(cmd, data);
             Debug.Log("U3dToSdk return ----> jsonStr:" + Header.EncodeJson(cmd, data)+",result:-1");
             return "-1";

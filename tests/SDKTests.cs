@@ -54,5 +54,15 @@ namespace UnityForAndroid.Tests
             Assert.Equal("-1", SDK.Instance.U3dToSdkByProbability(3, "ad"));
         }
 
+        [Fact]
+        public void RateOfZeroNeverSends()
+        {
+            Native("NO", 0);
+            for (int i = 0; i < 50; i++)
+            {
+                Assert.Equal("-1", SDK.Instance.U3dToSdkByProbability(100, 3, "ad"));
+                Assert.Equal("-1", SDK.Instance.U3dToSdkByProbability(3, "ad"));
+            }
+        }
     }
 }
